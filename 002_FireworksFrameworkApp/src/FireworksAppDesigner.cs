@@ -1,6 +1,5 @@
 using FireworksFramework.Interfaces;
 using System.Drawing;
-using FireworksFramework.Services.FireworksEffects.Explosion;
 using System.Windows.Forms;
 using System.IO;
 using System.Reflection;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using FireworksFramework.Managers;
-using FireworksFramework.Services.FireworksEffects.Explosion;
 using System.Reflection;
 using System.Drawing;
 
