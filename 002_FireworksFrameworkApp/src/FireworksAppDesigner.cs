@@ -25,7 +25,10 @@ namespace FireworksFrameworkApp {
 
         public Image PluginImage {
             // Rebuilds the bitmap from the executable's icon on every get.
-            get { return Icon.ExtractAssociatedIcon(Application.ExecutablePath).ToBitmap(); }
+            get {
+                using (var icon = Icon.ExtractAssociatedIcon(Application.ExecutablePath))
+                    return icon.ToBitmap();
+            }
         }
 
         public int PluginOrder {
@@ -33,9 +36,11 @@ namespace FireworksFrameworkApp {
         }
 
         public string PluginInformation {
-            // The resource name must match the embedded file's logical name or the stream is null;
-            // the reader is never disposed, so each read leaves a stream open.
-            get { return new StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream("FireworksApp.MS-PL.txt")).ReadToEnd(); }
+            // The resource name must match the embedded file's logical name or the stream is null.
+            get {
+                using (var reader = new StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream("FireworksApp.MS-PL.txt")))
+                    return reader.ReadToEnd();
+            }
         }
 
         /// <summary>
