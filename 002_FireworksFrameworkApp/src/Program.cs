@@ -10,8 +10,8 @@ namespace FireworksFrameworkApp {
         static void Main(string[] args) {
             // The resource name is the default namespace plus file name, so renaming the project
             // or the bitmap makes the stream null and Bitmap throws.
-            FireworksManager af = new FireworksManager(new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("FireworksApp.FireworksApp.bmp")));
-            af.Start();
+            FireworksManager fireworksManager = new FireworksManager(new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("FireworksApp.FireworksApp.bmp")));
+            fireworksManager.Start();
         }
     }
 
